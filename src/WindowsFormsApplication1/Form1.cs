@@ -342,6 +342,8 @@ namespace WindowsFormsApplication1
                     if (thr1 != null) { thr1.Interrupt(); thr1 = null; }
                     if (thr2 != null) { thr2.Interrupt(); thr2 = null; }
                     listView1.Enabled = true;
+                    // Disabling the list took the keyboard focus, which the menu shortcuts need.
+                    listView1.Focus();
                     
                     
                     toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
@@ -602,6 +604,7 @@ namespace WindowsFormsApplication1
             // The selection highlight is cleared on every click because the tick mark alone shows
             // the state.
             listView1.SelectedIndices.Clear();
+            enumerate();
         }
 
         private void listView1_Click_1(object sender, EventArgs e)
@@ -616,7 +619,8 @@ namespace WindowsFormsApplication1
 
         private void usuńZaznaczoneZdjęciaZListyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in listView1.Items)
+            // A copy is walked, so removing an item does not make the walk skip the next one.
+            foreach (ListViewItem item in new System.Collections.ArrayList(listView1.Items))
             {
                 if (item.Checked)
                 {
