@@ -289,11 +289,29 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void HelpPdfLiesBesideTheProgram()
+    public void HelpHandsThePdfBesideTheProgramToXdgOpen()
     {
-        string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Edytorek Zdjęć OPIS.pdf");
+        Form1 f = Start();
+        PROCKI.myPath = PROCKI.addSlash(AppDomain.CurrentDomain.BaseDirectory);
+        string got = Path.Combine(dir, "args"), opener = Path.Combine(dir, "xdg-open");
+        // A stand-in opener that writes each argument it gets on a line of its own.
+        File.WriteAllText(opener, "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + got + ".tmp'\nmv '" + got + ".tmp' '" + got + "'\n");
+        System.Diagnostics.Process.Start("chmod", "+x '" + opener + "'").WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+        try
+        {
+            Assert.Null(CloseDialog(() => Click(f, "pomocToolStripMenuItem")));
+            for (int i = 0; i < 100 && !File.Exists(got); i++) Thread.Sleep(50);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        string[] args = File.ReadAllLines(got);
+        Assert.Equal(new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Edytorek Zdjęć OPIS.pdf") }, args);
         byte[] head = new byte[5];
-        using (FileStream fs = File.OpenRead(pdf)) fs.Read(head, 0, 5);
+        using (FileStream fs = File.OpenRead(args[0])) fs.Read(head, 0, 5);
         Assert.Equal("%PDF-", System.Text.Encoding.ASCII.GetString(head));
     }
 

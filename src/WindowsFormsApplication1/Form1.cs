@@ -658,6 +658,12 @@ namespace WindowsFormsApplication1
         {
             try
             {
+                // Mono on Linux does not hand a document to xdg-open, so the program calls it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + PROCKI.myPath + @"Edytorek Zdjęć OPIS.pdf" + "\"");
+                    return;
+                }
                 System.Diagnostics.Process.Start(PROCKI.myPath + @"Edytorek Zdjęć OPIS.pdf");
             }
             catch
