@@ -257,9 +257,6 @@ public class INI_FILES : IDisposable
         bool Ret = false;
         try
         {
-            //изтрива преди писане
-            if (File.Exists(filename))
-                File.Delete(filename);
             //чете масива и го записва в буферна променлива
             string wiersz;
             string outBuff = "";
@@ -277,6 +274,9 @@ public class INI_FILES : IDisposable
             if (IsEncrypted)
                 outBuff = EncryptData(outBuff, "<CONFIG_PASSWORD>");
 
+            //изтрива преди писане
+            if (File.Exists(filename))
+                File.Delete(filename);
             //записва буфера едновременно
             File.WriteAllText(filename, outBuff);
 

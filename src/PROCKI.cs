@@ -417,7 +417,7 @@ struct PROCKI
     {
         if ((s != null) && (s != ""))
         {
-            while ((s.Length > 2) && (s[s.Length - 1] == ' '))
+            while ((s.Length > 0) && (s[s.Length - 1] == ' '))
                 s = s.Substring(0, s.Length - 1);
             return s;
         }
@@ -505,12 +505,10 @@ struct PROCKI
     {
         try
         {
-            using (MemoryStream ms = new MemoryStream(arrC, 0, arrC.Length))
-            {
-                ms.Write(arrC, 0, arrC.Length);
-                ms.Position = 0;
-                return Image.FromStream(ms, true);
-            }
+            MemoryStream ms = new MemoryStream(arrC, 0, arrC.Length);
+            ms.Write(arrC, 0, arrC.Length);
+            ms.Position = 0;
+            return Image.FromStream(ms, true);
         }
         catch { }
         return null;

@@ -182,8 +182,14 @@ public class Form1Tests : IDisposable
         Picture("b.jpg", 100, 80, ImageFormat.Jpeg);
         Picture(Path.Combine("sub", "c.jpg"), 100, 80, ImageFormat.Jpeg);
         File.WriteAllText(Path.Combine(dir, "d.txt"), "x");
-        Load(f, (string[])Call(f, "fill", dir));
+        // Not a picture: the second loader skips it and goes on to a.png.
+        File.WriteAllText(Path.Combine(dir, "e.bmp"), "x");
+        string[] files = (string[])Call(f, "fill", dir);
+        Load(f, files);
         Assert.Equal(new[] { "b.jpg", "a.png" }, Names(f));
+        // A loader lets go of every file it read.
+        new LoadTHR(files, true, 100, 80).START();
+        foreach (string p in files) File.Open(p, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
     }
 
     [Fact]

@@ -20,11 +20,11 @@ namespace WindowsFormsApplication1
             target_x = x;
             // Example: a 400x200 picture in a 100x100 box gives ratio 2, so target_y is 50 and the
             // box is not exceeded.
-            target_y = Convert.ToInt32(target_x / ratio); //wysokosc obrazu docelowego w zaleznosci do ratio oryginalu i x
+            target_y = Math.Max(1, Convert.ToInt32(target_x / ratio)); //wysokosc obrazu docelowego w zaleznosci do ratio oryginalu i x
             if (target_y > y) //jezeli target_y jest wieksze od wspolrzednej y
             {
                 target_y = y; //to target y najwieksze na tyle na ile pozwala wspolrzedna y
-                target_x = Convert.ToInt32(target_y * ratio); //i zmiany x w zaleznosci do y
+                target_x = Math.Max(1, Convert.ToInt32(target_y * ratio)); //i zmiany x w zaleznosci do y
             }
             // Rounding target_y * ratio can push the width one pixel past x, so it is clamped
             // here.

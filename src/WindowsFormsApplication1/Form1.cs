@@ -530,7 +530,9 @@ namespace WindowsFormsApplication1
             if (tmp > -1)
             {
                 int img = listView1.Items[tmp].ImageIndex;
-                imageList1.Images[img].Dispose();
+                imageList1.Images.RemoveAt(img);
+                foreach (ListViewItem it in listView1.Items) if (it.ImageIndex > img) it.ImageIndex--;
+                ((items)listView1.Items[tmp].Tag).Dispose();
                 listView1.Items[tmp].Remove();
             }
             enumerate();
@@ -625,7 +627,9 @@ namespace WindowsFormsApplication1
                 if (item.Checked)
                 {
                     int img = listView1.Items[item.Index].ImageIndex;
-                    imageList1.Images[img].Dispose();
+                    imageList1.Images.RemoveAt(img);
+                    foreach (ListViewItem it in listView1.Items) if (it.ImageIndex > img) it.ImageIndex--;
+                    ((items)item.Tag).Dispose();
                     listView1.Items[item.Index].Remove();
                 }
             }

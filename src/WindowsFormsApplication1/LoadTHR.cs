@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private Image GetThumbnail(string path)
         {
-            FileStream fs = File.OpenRead(path);
+            MemoryStream fs = new MemoryStream(File.ReadAllBytes(path));
             Image myImage = Image.FromStream(fs, false, false);
             //thumbnail is stored in the 0x501B property item - check if it exists
             bool thumbnailPropertyExists = false;
@@ -67,10 +67,10 @@ namespace WindowsFormsApplication1
             // Example: a 400x300 image in a 100x100 box gives prop 1.333, szer 100, wys 75.
             prop = w / (h * 1.0);
             szer = x;
-            wys = Convert.ToInt32(szer / prop);
+            wys = Math.Max(1, Convert.ToInt32(szer / prop));
             // When the height overflows the box, height is pinned to y and width recomputed from
             // the ratio.
-            if (wys > y) { wys = y; szer = Convert.ToInt32(wys * prop); }
+            if (wys > y) { wys = y; szer = Math.Max(1, Convert.ToInt32(wys * prop)); }
             if (szer > x) szer = x;
             // Images smaller than the box are drawn at their own size, never enlarged.
             if (szer > w || wys > h) { szer = w; wys = h; }
@@ -90,14 +90,15 @@ namespace WindowsFormsApplication1
             }
             // The frame is drawn both before and after the image so the border stays visible over
             // a full-width picture.
-            g1.FillRectangle(new SolidBrush(Color.White), 0, 0, x - 1, y - 1);
-            g1.DrawRectangle(new Pen(Color.DarkGray), 0, 0, x - 1, y - 1);
+            using (SolidBrush brush = new SolidBrush(Color.White)) g1.FillRectangle(brush, 0, 0, x - 1, y - 1);
+            using (Pen pen = new Pen(Color.DarkGray)) g1.DrawRectangle(pen, 0, 0, x - 1, y - 1);
             int _x = (x - szer) / 2;
             int _y = (y - wys) / 2;
             if (_x < 0) _x = 0;
             if (_y < 0) _y = 0;
             g1.DrawImage(image, _x, _y, szer, wys);
-            g1.DrawRectangle(new Pen(Color.DarkGray), 0, 0, x - 1, y - 1);
+            using (Pen pen = new Pen(Color.DarkGray)) g1.DrawRectangle(pen, 0, 0, x - 1, y - 1);
+            g1.Dispose();
             image.Dispose();
             // The array grows by one per file, so bmp order matches the order of filesToLoad.
             if (bmp == null) Array.Resize(ref bmp, 1); else Array.Resize(ref bmp, bmp.Length + 1);
@@ -121,9 +122,9 @@ namespace WindowsFormsApplication1
             if (filesToLoad != null)
                 foreach (string f in filesToLoad)
                 {
-                    if (f != null) make_cache(f);
-                    // The counter advances even for null entries, so progress can reach the file
-                    // count; suspending returns without setting the finish flag.
+                    if (f != null) try { make_cache(f); } catch { filesToLoad = Array.FindAll(filesToLoad, n => n != f); }
+                    // The counter advances even for null entries and failed files, so progress can
+                    // reach the file count; suspending returns without setting the finish flag.
                     if (isFirst) { ThrController.T1_current++; if (ThrController.T1Suspend) return; } else { ThrController.T2_current++; if (ThrController.T2Suspend) return; }
                 }
             if (isFirst) ThrController.T1_finish = true; else ThrController.T2_finish = true;
