@@ -198,26 +198,26 @@ namespace WindowsFormsApplication1
                     
                     if (files.Length > 1)
                     {
-                        string[] rF = null;
                         string[] lF = null;
+                        string[] rF = null;
                         int halfL = files.Length / 2;
                         int halfR = files.Length - halfL;
-                        Array.Resize(ref rF, halfL);
-                        Array.Resize(ref lF, halfR);
+                        Array.Resize(ref lF, halfL);
+                        Array.Resize(ref rF, halfR);
                         ThrController.T1_MAX = halfL;
                         ThrController.T2_MAX = halfR;
                         toolStripProgressBar1.Maximum = ThrController.T1_MAX + ThrController.T2_MAX;
                         for (int i = 0; i < halfL; i++)
                         {
-                            rF[i] = files[i];
+                            lF[i] = files[i];
                         }
                         for (int i = 0; i < halfR; i++)
                         {
-                            lF[i] = files[halfL + i];
+                            rF[i] = files[halfL + i];
                         }
 
-                        t1 = new LoadTHR(rF, true, x, y);
-                        t2 = new LoadTHR(lF, false, x, y);
+                        t1 = new LoadTHR(lF, true, x, y);
+                        t2 = new LoadTHR(rF, false, x, y);
                         thr1 = new Thread(t1.START);
                         thr2 = new Thread(t2.START);
                       
