@@ -174,7 +174,7 @@ namespace WindowsFormsApplication1
 
                 return list;
             }
-            catch { return null; };
+            catch { return null; }
         }
         private LoadTHR t1;
         private LoadTHR t2;
@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1
                         for (int i = 0; i < t1.bmp.Length; i++)
                         {
                             items it = new items(t1.filesToLoad[i]);
-                            imageList1.Images.Add((Image)t1.bmp[i]);
+                            imageList1.Images.Add(t1.bmp[i]);
                             ListViewItem l = new ListViewItem(it.ToString());
                             // The item points to the image just added. This holds only because
                             // imageList1 and listView1 grow together, one image per item.
@@ -330,7 +330,7 @@ namespace WindowsFormsApplication1
                         for (int i = 0; i < t2.bmp.Length; i++)
                         {
                             items it = new items(t2.filesToLoad[i]);
-                            imageList1.Images.Add((Image)t2.bmp[i]);
+                            imageList1.Images.Add(t2.bmp[i]);
                             ListViewItem l = new ListViewItem(it.ToString());
                             l.ImageIndex = imageList1.Images.Count - 1;
                             l.UseItemStyleForSubItems = false;
@@ -444,7 +444,6 @@ namespace WindowsFormsApplication1
             clickableIDX = -1;
             if (tmp > -1)
             {
-                items it = (items)listView1.Items[tmp].Tag;
                 Form4 f = new Form4(tmp, this);
                 f.ShowDialog(); 
             }
@@ -585,11 +584,10 @@ namespace WindowsFormsApplication1
                 {
                     if (e.Clicks > 1)
                     {
-                        int idx = li.Index;
                         if (li.StateImageIndex == 0) { li.StateImageIndex = 1; }
                         else { li.StateImageIndex = 0; }
                         li.Checked = (li.StateImageIndex == 1);
-                        Form4 f = new Form4(idx, this);
+                        Form4 f = new Form4(li.Index, this);
                         f.ShowDialog();
                     }
                     else
@@ -626,11 +624,11 @@ namespace WindowsFormsApplication1
             {
                 if (item.Checked)
                 {
-                    int img = listView1.Items[item.Index].ImageIndex;
+                    int img = item.ImageIndex;
                     imageList1.Images.RemoveAt(img);
                     foreach (ListViewItem it in listView1.Items) if (it.ImageIndex > img) it.ImageIndex--;
                     ((items)item.Tag).Dispose();
-                    listView1.Items[item.Index].Remove();
+                    item.Remove();
                 }
             }
             enumerate();
