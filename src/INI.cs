@@ -396,7 +396,7 @@ public class INI_FILES : IDisposable
             {
                 if (isSection(file[j].ToString()))
                 { return -1; }
-                if (Key.ToString().ToLower() == getKeyString(file[j].ToString()))
+                if (Key.ToLower() == getKeyString(file[j].ToString()))
                     return j;
             }
         }
@@ -483,7 +483,7 @@ public class INI_FILES : IDisposable
         //ако има записва стойността
         if (Line > 0)
         {
-            file[Line] = (object)(Key + "=" + Value);
+            file[Line] = Key + "=" + Value;
         }
         else//ключът не е намерен - добавя ключ и стойност в края на секцията
         {
