@@ -7,7 +7,7 @@ using System.Drawing;
 
 struct PROCKI
 {
-    static private IntPtr HWND_TOP = new IntPtr(0);
+    static private IntPtr HWND_TOP = IntPtr.Zero;
     const int SWP_SHOWWINDOW = 0x40;
     public static string myPath;
     [DllImport("user32.dll", EntryPoint = "SetWindowPos")]
@@ -18,7 +18,7 @@ struct PROCKI
             SetWindowPos(f.Handle, HWND_TOP, f.Left, f.Top, f.Width, f.Height, SWP_SHOWWINDOW);
     }
 
-    public static long sekunda = 10000000;
+    public static long sekunda = TimeSpan.TicksPerSecond;
 
     public static bool IsNotNull(object value)
     {
@@ -255,7 +255,7 @@ struct PROCKI
             byte[] arr = new byte[hexa.Length / 2];
             for (int i = 0; i < arr.Length; i++)
             {
-                string S = hexa[i * 2].ToString() + "";
+                string S = hexa[i * 2].ToString();
                 S = S + hexa[i * 2 + 1].ToString();
                 arr[i] = Convert.ToByte(S, 16);
             }
@@ -397,7 +397,7 @@ struct PROCKI
             string Ret = "";
             for (int i = 0; i < s.Length; i++)
             {
-                int el = (int)s[i];
+                int el = s[i];
                 if (el == 32)
                     Ret = Ret + s[i];
                 else if ((el > 47) && (el < 58)) /*(0 - 9 )*/
