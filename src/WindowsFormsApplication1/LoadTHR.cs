@@ -58,7 +58,7 @@ namespace WindowsFormsApplication1
         {
             // Sizes below 10 are raised to 10 so the frame and centring arithmetic always have
             // room.
-            bool TQ = ThrController.HighQuality; if (x < 10) x = 10; if (y < 10) y = 10;
+            bool highQuality = ThrController.HighQuality; if (x < 10) x = 10; if (y < 10) y = 10;
             int w, h, szer, wys;
             double prop;
             Image image = GetThumbnail(file);
@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
             if (szer > w || wys > h) { szer = w; wys = h; }
             Bitmap bitmapOut1 = new Bitmap(x, y);
             Graphics g1 = Graphics.FromImage(bitmapOut1);
-            if (TQ)
+            if (highQuality)
             {
                 g1.CompositingQuality = CompositingQuality.HighQuality;
                 g1.InterpolationMode = InterpolationMode.HighQualityBicubic;
