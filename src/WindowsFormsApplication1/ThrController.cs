@@ -7,19 +7,19 @@ namespace WindowsFormsApplication1
     class ThrController
     {
         /// <summary>
-        /// Czy wątek 1 ma zakończyć działanie?
+        /// Czy wątek 1 zakończył ładowanie?
         /// </summary>
         public static volatile bool T1_finish;
         /// <summary>
-        /// Czy wątek 2 ma zakończyć działanie?
+        /// Czy wątek 2 zakończył ładowanie?
         /// </summary>
         public static volatile bool T2_finish;
         /// <summary>
-        /// Czy wątek 1 zakończył działanie?
+        /// Czy wyniki wątku 1 dodano do listy?
         /// </summary>
         public static volatile bool T1_finished;
         /// <summary>
-        /// Czy wątek 2 zakończył działanie?
+        /// Czy wyniki wątku 2 dodano do listy?
         /// </summary>
         public static volatile bool T2_finished;
         /// <summary>
